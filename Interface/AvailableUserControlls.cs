@@ -26,10 +26,10 @@ namespace Interface
     {
         private TabPage myUserControll;
         private string myText;
-        public AvailableUserControll(TabPage usrcontroll, string str)
+        public AvailableUserControll(TabPage userControll, string text)
         {
-            myUserControll = usrcontroll;
-            myText = str;
+            myUserControll = userControll;
+            myText = text;
         }
         public TabPage MyUserControll
         {
